@@ -183,6 +183,23 @@ namespace SOLMETEC.Repos.PatientRepository
             }
         }
 
+        /// <summary>
+        /// The patient rows for an SSN at every station.
+        /// </summary>
+        public IEnumerable<Patient> GetPatients(string patientSsn)
+        {
+            try
+            {
+                return _context.Database.SqlQuery<Patient>("EXEC App.SOLMETEC_usp_GetPatientsBySSN @SSN",
+                    new SqlParameter("SSN", patientSsn)).ToList();
+            }
+            catch (Exception ex)
+            {
+                ErrorSignal.FromCurrentContext().Raise(ex);
+                throw;
+            }
+        }
+
         public IList<ProblemDiagnosis> GetProblemList(int patientSid)
         {
             try

@@ -1,10 +1,12 @@
 -- Test rows for the user repository tests (loaded by test.sh after Database/).
 INSERT INTO App.SOLMETEC_XdwFacilities (FacilityID, FacilityName, VISN, District)
 SELECT g, 'Test Station ' || g, (g % 21 + 1), 'District ' || (g % 5 + 1)
-FROM generate_series(400, 699) g WHERE g NOT IN (528, 544);
+FROM generate_series(400, 699) g WHERE g NOT IN (528, 544)
+ON CONFLICT DO NOTHING;
 INSERT INTO App.SOLMETEC_XdwFacilities VALUES
     (544, 'Columbia SC VA Medical Center', 7, 'District 2'),
-    (528, 'Upstate New York HCS', 2, 'District 1');
+    (528, 'Upstate New York HCS', 2, 'District 1')
+ON CONFLICT DO NOTHING;
 
 INSERT INTO App.SOLMETEC_XdwUsers (NetWorkName, LastName, FirstName, LCustomerID) VALUES
     ('TESTUSER1', 'Doe', 'John', 1),

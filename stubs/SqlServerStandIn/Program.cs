@@ -379,7 +379,8 @@ static class Translator
         var identity = Regex.Match(s, @"^(\s*INSERT\s.*?)\s+SELECT\s+(.*?)\s+FROM\s+\S+\s+WHERE\s+@@ROWCOUNT\s*>\s*0\s+AND\s+.*?=\s*scope_identity\(\)\s*$",
             RegexOptions.Singleline | RegexOptions.IgnoreCase);
         if (identity.Success)
-            s = identity.Groups[1].Value + " RETURNING " + identity.Groups[2].Value;
+            s = identity.Groups[1].Value + " RETURNING " + string.Join(", ",
+                identity.Groups[2].Value.Split(',').Select(c => $"{c.Trim()} AS \"{c.Trim()}\""));
         s = Regex.Replace(s, @"^\s*INSERT\s+(?!INTO\b)", "INSERT INTO ", RegexOptions.IgnoreCase);
         s = Regex.Replace(s, @"\bCOUNT(?:_BIG)?\(\s*(1|\*)\s*\)", "CAST(COUNT($1) AS int)", RegexOptions.IgnoreCase);
         var top = Regex.Match(s, @"^(\s*SELECT\s+)TOP\s*\(?\s*(\d+)\s*\)?", RegexOptions.IgnoreCase);
