@@ -54,6 +54,13 @@ start_sqlserver_standin() {
     wait_for_port 14330
 }
 
+# Starts the VIA stand-in (built with the solution) on the given VistA data files.
+start_via_standin() {
+    mono stubs/ViaStandIn/bin/Debug/net48/ViaStandIn.exe "$@" > "$RUN_DIR/via-standin.log" 2>&1 &
+    STARTED+=("kill $!")
+    wait_for_port 8085
+}
+
 stop_services() {
     for ((i = ${#STARTED[@]} - 1; i >= 0; i--)); do
         ${STARTED[$i]} || true
