@@ -60,63 +60,34 @@ namespace SOLMETEC.Repos.MdwsRepository.EmrService {
     }
 
     [XmlType(Namespace="http://DNS        .URL       /")] public class personsTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class admissionTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class boolTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class noteResultTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class patientRecordFlagTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class userSecurityKeyTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class textTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class cytologyRpt : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class healthFactorTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class visitTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class graphingItemDataTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class appointmentTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class problemTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class mentalHealthInstrumentResultSetTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class mentalHealthInstrumentAdministrationTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class surgeryReportTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class itemForGraphingTypeTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class vitalSignTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class vitalSignSetTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class healthSummaryTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class symptomTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class observationTypeTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class allergyTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class icdRpt : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class adtTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class dischargeDiagnosesTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class inpatientStayTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class labTestTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class labResultTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class chemHemRpt : abstractTO { }
 
     [XmlType(Namespace="http://DNS        .URL       /")]
@@ -139,7 +110,6 @@ namespace SOLMETEC.Repos.MdwsRepository.EmrService {
     }
 
     [XmlType(Namespace="http://DNS        .URL       /")] public class microbiologyRpt : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class orderTypeTO : abstractTO { }
 
     [XmlType(Namespace="http://DNS        .URL       /")]
@@ -195,7 +165,6 @@ namespace SOLMETEC.Repos.MdwsRepository.EmrService {
     }
 
     [XmlType(Namespace="http://DNS        .URL       /")] public class labSpecimenTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class surgicalPathologyRpt : abstractTO { }
 
     [XmlType(Namespace="http://DNS        .URL       /")]
@@ -218,13 +187,9 @@ namespace SOLMETEC.Repos.MdwsRepository.EmrService {
     }
 
     [XmlType(Namespace="http://DNS        .URL       /")] public class lexiconEntryTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class phoneNumTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class addressTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class personTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class patientAssociateTO : abstractTO { }
 
     [XmlType(Namespace="http://DNS        .URL       /")]
@@ -238,7 +203,6 @@ namespace SOLMETEC.Repos.MdwsRepository.EmrService {
     }
 
     [XmlType(Namespace="http://DNS        .URL       /")] public class timeSlotTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class dataSourceTO : abstractTO { }
 
     [XmlType(Namespace="http://DNS        .URL       /")]
@@ -261,23 +225,14 @@ namespace SOLMETEC.Repos.MdwsRepository.EmrService {
     }
 
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedText : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class medicationTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public abstract class abstractArrayTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class userArray : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedCytologyRptArrays : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedVitalSignArrays : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedLabTestArrays : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedPatientAssociateArrays : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class orderDialogItemArray : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedAppointmentArrays : abstractArrayTO { }
 
     [XmlType(Namespace="http://DNS        .URL       /")]
@@ -289,23 +244,14 @@ namespace SOLMETEC.Repos.MdwsRepository.EmrService {
     }
 
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedProblemArrays : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedMentalHealthInstrumentAdministrationArrays : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedSurgeryReportArrays : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class patientRecordFlagArray : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedVitalSignSetArrays : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedAllergyArrays : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedIcdRptArrays : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class userSecurityKeyArray : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedChemHemRptArrays : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class patientArray : abstractArrayTO { }
 
     [XmlType(Namespace="http://DNS        .URL       /")]
@@ -337,33 +283,19 @@ namespace SOLMETEC.Repos.MdwsRepository.EmrService {
     }
 
     [XmlType(Namespace="http://DNS        .URL       /")] public class textArray : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class labTestArray : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedTextArray : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class personArray : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class siteArray : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class dataSourceArray : abstractArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public abstract class abstractTaggedArrayTO : abstractTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedCytologyRptArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedHealthFactorArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedVisitArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedGraphingItemDataArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedVitalSignArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedLabTestArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedPatientAssociateArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedAppointmentArray : abstractTaggedArrayTO { }
 
     [XmlType(Namespace="http://DNS        .URL       /")]
@@ -375,23 +307,14 @@ namespace SOLMETEC.Repos.MdwsRepository.EmrService {
     }
 
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedProblemArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedMentalHealthInstrumentAdministrationArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedSurgeryReportArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedItemForGraphingTypeArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedVitalSignSetArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedHealthSummaryArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedAllergyArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedIcdRptArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedInpatientStayArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedChemHemRptArray : abstractTaggedArrayTO { }
 
     [XmlType(Namespace="http://DNS        .URL       /")]
@@ -423,14 +346,9 @@ namespace SOLMETEC.Repos.MdwsRepository.EmrService {
     }
 
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedLexiconEntryArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedPatientArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class timeSlotArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedHospitalLocationArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedMedicationArray : abstractTaggedArrayTO { }
-
     [XmlType(Namespace="http://DNS        .URL       /")] public class taggedMedicationArrays : abstractTaggedArrayTO { }
 }

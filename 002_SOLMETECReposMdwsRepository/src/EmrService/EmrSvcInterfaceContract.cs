@@ -9,772 +9,772 @@ namespace SOLMETEC.Repos.MdwsRepository.EmrService {
     [ServiceContract(Namespace="http://DNS        .URL       /", ConfigurationName="EmrService.EmrSvcInterface")]
     public interface EmrSvcInterface {
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedMedicationArrays getImoMeds(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedMedicationArrays> getImoMedsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedText getSpecialties(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedText> getSpecialtiesAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getClinicsByName(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getClinicsByNameAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO getSurgeryReportText(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> getSurgeryReportTextAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getCytopathologyReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getCytopathologyReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getExpandedAdtReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getExpandedAdtReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedHospitalLocationArray getClinics(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedHospitalLocationArray> getClinicsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedText isSurgeryNote(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedText> isSurgeryNoteAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getOutpatientRxProfile(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getOutpatientRxProfileAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getConfidentiality(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getConfidentialityAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO signNote(string noteIEN, string userDUZ, string esig, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> signNoteAsync(string noteIEN, string userDUZ, string esig, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textArray getReminderReportTemplates(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textArray> getReminderReportTemplatesAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO getMedicationDetail(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> getMedicationDetailAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedPatientArray getPatientsBySpecialty(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedPatientArray> getPatientsBySpecialtyAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedLexiconEntryArray getLexiconEntries(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedLexiconEntryArray> getLexiconEntriesAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getImmunizations(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getImmunizationsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedNoteArrays getDischargeSummaries(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedNoteArrays> getDischargeSummariesAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedSurgicalPathologyRptArrays getSurgicalPathologyReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedSurgicalPathologyRptArrays> getSurgicalPathologyReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedPatientArray getPatientsByTeam(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedPatientArray> getPatientsByTeamAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedPatientArray getPatientsByWard(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedPatientArray> getPatientsByWardAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedConsultArrays getConsultsForPatient(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedConsultArrays> getConsultsForPatientAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedMicrobiologyRptArrays getMicrobiologyReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedMicrobiologyRptArrays> getMicrobiologyReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedMedicationArrays getAllCurrentMeds(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedMedicationArrays> getAllCurrentMedsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getPastClinicVisitsReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getPastClinicVisitsReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO closeNoteByAdminAction(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> closeNoteByAdminActionAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedMedicationArrays getOtherMeds(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedMedicationArrays> getOtherMedsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         radiologyReportTO getImagingReport(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<radiologyReportTO> getImagingReportAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedText getPcpForPatient(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedText> getPcpForPatientAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getAdmissionsReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getAdmissionsReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedRadiologyReportArrays getRadiologyReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedRadiologyReportArrays> getRadiologyReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getLabTestDescription(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getLabTestDescriptionAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getBloodAvailabilityReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getBloodAvailabilityReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         patientArray mpiLookup(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<patientArray> mpiLookupAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedChemHemRptArrays getChemHemReportsSimple(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedChemHemRptArrays> getChemHemReportsSimpleAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedInpatientStayArray getAdmissions(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedInpatientStayArray> getAdmissionsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedMedicationArrays getIvMeds(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedMedicationArrays> getIvMedsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         userSecurityKeyArray getUserSecurityKeys(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<userSecurityKeyArray> getUserSecurityKeysAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedIcdRptArrays getIcdSurgeryReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedIcdRptArrays> getIcdSurgeryReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO closeNote(string noteIEN, string consultIEN, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> closeNoteAsync(string noteIEN, string consultIEN, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         noteResultTO writeNote(string titleIEN, string encounterString, string text, string authorDUZ, string cosignerDUZ, string consultIEN, string prfIEN, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<noteResultTO> writeNoteAsync(string titleIEN, string encounterString, string text, string authorDUZ, string cosignerDUZ, string consultIEN, string prfIEN, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedHospitalLocationArray getWards(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedHospitalLocationArray> getWardsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO getSiteId(string vistaServer);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> getSiteIdAsync(string vistaServer);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedAllergyArrays getAllergies(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedAllergyArrays> getAllergiesAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getTransfersReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getTransfersReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         patientArray nptLookup(string ssn, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<patientArray> nptLookupAsync(string ssn, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedRadiologyReportArrays getRadiologyReportsBySite(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedRadiologyReportArrays> getRadiologyReportsBySiteAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getFutureClinicVisitsReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getFutureClinicVisitsReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getAdvanceDirectives(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getAdvanceDirectivesAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getOrderableItemsByName(string name, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getOrderableItemsByNameAsync(string name, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         patientTO getDemographics(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<patientTO> getDemographicsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getElectronMicroscopyReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getElectronMicroscopyReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getMedsAdminLog(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getMedsAdminLogAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getSitesForStation(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getSitesForStationAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedMedicationArrays getAllMeds(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedMedicationArrays> getAllMedsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getBloodTransfusionReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getBloodTransfusionReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getCareTeamReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getCareTeamReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedPatientArray getPatientsByProvider(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedPatientArray> getPatientsByProviderAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedHealthSummaryArray getHealthSummary(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedHealthSummaryArray> getHealthSummaryAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedVitalSignSetArrays getVitalSigns(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedVitalSignSetArrays> getVitalSignsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         orderTO writeSimpleOrderByPolicy(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<orderTO> writeSimpleOrderByPolicyAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedNoteArrays getSignedNotes(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedNoteArrays> getSignedNotesAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedNoteArrays getUncosignedNotes(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedNoteArrays> getUncosignedNotesAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedItemForGraphingTypeArray getItemsForGraphingType(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedItemForGraphingTypeArray> getItemsForGraphingTypeAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getDischargesReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getDischargesReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedMedicationArrays getUnitDoseMeds(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedMedicationArrays> getUnitDoseMedsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedPatientArray getPatientsByClinic(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedPatientArray> getPatientsByClinicAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getCorrespondingIds(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getCorrespondingIdsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO isCosignerRequired(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> isCosignerRequiredAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         userTO login(string siteCode, string accessCode, string verifyCode, string requestingApp);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<userTO> loginAsync(string siteCode, string accessCode, string verifyCode, string requestingApp);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedSurgeryReportArrays getSurgeryReportsWithText(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedSurgeryReportArrays> getSurgeryReportsWithTextAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         boolTO userHasPermission(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<boolTO> userHasPermissionAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         userTO loginVIA(string siteCode, string accessCode, string verifyCode, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<userTO> loginVIAAsync(string siteCode, string accessCode, string verifyCode, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO isPrfNote(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> isPrfNoteAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO getSite(string vistaServer, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> getSiteAsync(string vistaServer, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getBloodBankReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getBloodBankReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedChemHemRptArrays getChemHemReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedChemHemRptArrays> getChemHemReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedNoteArrays getNotesWithText(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedNoteArrays> getNotesWithTextAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO getNote(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> getNoteAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedMentalHealthInstrumentAdministrationArrays getMentalHealthInstrumentsForPatient(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedMentalHealthInstrumentAdministrationArrays> getMentalHealthInstrumentsForPatientAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedSurgeryReportArrays getSurgeryReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedSurgeryReportArrays> getSurgeryReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getActiveReminderReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getActiveReminderReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         mentalHealthInstrumentResultSetTO getMentalHealthInstrumentResultSet(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<mentalHealthInstrumentResultSetTO> getMentalHealthInstrumentResultSetAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO getAppointmentText(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> getAppointmentTextAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO isConsultNote(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> isConsultNoteAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedProblemArrays getProblemListFromSites(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedProblemArrays> getProblemListFromSitesAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedText isOneVisitNote(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedText> isOneVisitNoteAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         admissionTO getCurrentAdmissionDetails(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<admissionTO> getCurrentAdmissionDetailsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getClinicalWarnings(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getClinicalWarningsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getNhinData(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getNhinDataAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getCrisisNotes(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getCrisisNotesAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedOrderArrays getAllOrders(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedOrderArrays> getAllOrdersAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedMedicationArrays getOutpatientMeds(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedMedicationArrays> getOutpatientMedsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getAutopsyReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getAutopsyReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedAppointmentArrays getAppointments(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedAppointmentArrays> getAppointmentsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedProblemArrays getProblemList(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedProblemArrays> getProblemListAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedHospitalLocationArray getLocations(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedHospitalLocationArray> getLocationsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getAdhocHealthSummaryByDisplayName(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getAdhocHealthSummaryByDisplayNameAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getOrderDialogsForDisplayGroup(string displayGroupId, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getOrderDialogsForDisplayGroupAsync(string displayGroupId, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         orderDialogItemArray getOrderDialogItems(string dialogId, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<orderDialogItemArray> getOrderDialogItemsAsync(string dialogId, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         patientTO select(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<patientTO> selectAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedPatientAssociateArrays getPatientAssociates(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedPatientAssociateArrays> getPatientAssociatesAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedIcdRptArrays getIcdProceduresReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedIcdRptArrays> getIcdProceduresReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO getUsernameOrHospitalLocation(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> getUsernameOrHospitalLocationAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedPatientArray match(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedPatientArray> matchAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         string getVersion(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<string> getVersionAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedLabTestArrays getLabTests(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedLabTestArrays> getLabTestsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray issueConfidentialityBulletin(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> issueConfidentialityBulletinAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO patientInquiry(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> patientInquiryAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedVitalSignArrays getLatestVitalSigns(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedVitalSignArrays> getLatestVitalSignsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getDischargeDiagnosisReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getDischargeDiagnosisReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getOutpatientEncounterReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getOutpatientEncounterReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedText getTeams(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedText> getTeamsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getTreatingSpecialtyReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getTreatingSpecialtyReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedNoteArrays getUnsignedNotes(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedNoteArrays> getUnsignedNotesAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getNoteTitles(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getNoteTitlesAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getMedsAdminHx(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getMedsAdminHxAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedGraphingItemDataArray getGraphingItemData(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedGraphingItemDataArray> getGraphingItemDataAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedVisitArray getVisits(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedVisitArray> getVisitsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedHealthFactorArray getHealthFactors(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedHealthFactorArray> getHealthFactorsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedHospitalLocationArray getHospitalLocations(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedHospitalLocationArray> getHospitalLocationsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO isValidEsig(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> isValidEsigAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedCytologyRptArrays getCytologyReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedCytologyRptArrays> getCytologyReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         taggedTextArray getCompAndPenReports(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<taggedTextArray> getCompAndPenReportsAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         personsTO cprsLaunch(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<personsTO> cprsLaunchAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         textTO getOrderStatusForPatient(string pid, string orderableItemId, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<textTO> getOrderStatusForPatientAsync(string pid, string orderableItemId, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         userArray cprsUserLookup(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<userArray> cprsUserLookupAsync(queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         reminderReportPatientListTO getPatientListForReminderReport(string rptId, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<reminderReportPatientListTO> getPatientListForReminderReportAsync(string rptId, queryBean queryBean);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         getPrfNoteActionsResponse1 getPrfNoteActions(getPrfNoteActions1 request);
 
-        [OperationContract(Action="", ReplyAction="*"), XmlSerializerFormat(SupportFaults=true)]
+        [OperationContract, XmlSerializerFormat]
         Task<getPrfNoteActionsResponse1> getPrfNoteActionsAsync(getPrfNoteActions1 request);
     }
 
