@@ -5,7 +5,7 @@ STARTED=()
 
 install_packages() {
     local missing=()
-    for p in mono-complete postgresql; do
+    for p in mono-complete postgresql nginx-light mono-fastcgi-server4 wkhtmltopdf curl; do
         dpkg -s "$p" >/dev/null 2>&1 || missing+=("$p")
     done
     if [ ${#missing[@]} -gt 0 ]; then
@@ -59,6 +59,47 @@ start_via_standin() {
     mono stubs/ViaStandIn/bin/Debug/net48/ViaStandIn.exe "$@" > "$RUN_DIR/via-standin.log" 2>&1 &
     STARTED+=("kill $!")
     wait_for_port 8085
+}
+
+# Serves the web root 006_SOLMETECWebUI (built with the solution) through fastcgi-mono-server4
+# behind nginx on 127.0.0.1:8080.
+start_web_host() {
+    local web="$PWD/006_SOLMETECWebUI" conf="$RUN_DIR/nginx"
+    mkdir -p "$conf/tmp"
+    cat > "$conf/nginx.conf" <<CONF
+user root;
+pid $conf/nginx.pid;
+error_log $conf/error.log;
+events {}
+http {
+    access_log $conf/access.log;
+    client_body_temp_path $conf/tmp/body;
+    fastcgi_temp_path $conf/tmp/fastcgi;
+    proxy_temp_path $conf/tmp/proxy;
+    uwsgi_temp_path $conf/tmp/uwsgi;
+    scgi_temp_path $conf/tmp/scgi;
+    client_max_body_size 60m;
+    server {
+        listen 127.0.0.1:8080;
+        root $web;
+        location / {
+            include /etc/nginx/fastcgi_params;
+            fastcgi_param PATH_INFO "";
+            fastcgi_param SCRIPT_FILENAME \$document_root\$fastcgi_script_name;
+            fastcgi_read_timeout 300;
+            fastcgi_pass 127.0.0.1:9000;
+        }
+    }
+}
+CONF
+    MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$web" /socket=tcp:127.0.0.1:9000 > "$RUN_DIR/web.log" 2>&1 &
+    STARTED+=("kill $!")
+    wait_for_port 9000
+    nginx -c "$conf/nginx.conf"
+    STARTED+=("nginx -c $conf/nginx.conf -s stop")
+    wait_for_port 8080
+    # The first request starts the application and compiles the views.
+    curl -s -o /dev/null --max-time 300 http://127.0.0.1:8080/Help/About || true
 }
 
 stop_services() {

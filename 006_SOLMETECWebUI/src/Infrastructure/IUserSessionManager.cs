@@ -1,0 +1,9 @@
+using SOLMETEC.Models;
+
+namespace SOLMETEC.WebUI.Infrastructure
+{
+    public interface IUserSessionManager
+    {
+        User UserProfile { get; set; }
+    }
+}

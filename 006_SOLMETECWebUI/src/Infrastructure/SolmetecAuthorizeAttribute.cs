@@ -1,0 +1,24 @@
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Routing;
+
+namespace SOLMETEC.WebUI.Infrastructure
+{
+    /// <summary>
+    /// Lets in a known user with at least one PHIPII facility; anyone else goes to Home/Unauthorized.
+    /// </summary>
+    public class SolmetecAuthorizeAttribute : AuthorizeAttribute
+    {
+        protected override bool AuthorizeCore(HttpContextBase httpContext)
+        {
+            var user = DependencyResolver.Current.GetService<IUserService>().GetUser();
+            return user != null && user.Facilities != null && user.Facilities.Values.Any(f => f.PHIPII);
+        }
+
+        protected override void HandleUnauthorizedRequest(AuthorizationContext filterContext)
+        {
+            filterContext.Result = new RedirectToRouteResult(new RouteValueDictionary(new { controller = "Home", action = "Unauthorized" }));
+        }
+    }
+}
