@@ -210,7 +210,7 @@ namespace SOLMETEC.Repos.PatientRepository
                 var probs = _context.Database.SqlQuery<UspProblemDiagnosis>("EXEC App.SOLMETEC_usp_GetProbs @pid", new SqlParameter("pid", l_patientSid));
                 // Copies the procedure's columns onto the model, renaming them along the way. The
                 // sensitive-diagnosis flags are passed through unchanged.
-                IList<ProblemDiagnosis> list = probs.Select(p => new ProblemDiagnosis() { Problem = p.Problem, IcdCode = p.ICDCode, IcdVersion = p.ICDVersion, Station = p.Sta3n, StationName = p.StationName, SensitiveDx = p.SensitiveDx, AbuseDx = p.AbuseDx, HivDx = p.HIVDx, SickleDx = p.SickleDx }).ToList();
+                IList<ProblemDiagnosis> list = probs.Select(p => new ProblemDiagnosis() { ProblemListSID = p.ProblemListSID, Problem = p.Problem, IcdCode = p.ICDCode, IcdVersion = p.ICDVersion, Station = p.Sta3n, StationName = p.StationName, SensitiveDx = p.SensitiveDx, AbuseDx = p.AbuseDx, HivDx = p.HIVDx, SickleDx = p.SickleDx }).ToList();
                 return list;
             }
             catch (SqlException ex)

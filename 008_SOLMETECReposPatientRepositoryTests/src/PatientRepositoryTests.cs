@@ -53,6 +53,7 @@ namespace SOLMETEC.Repos.PatientRepository.Tests
         public void GetProblemList_MapsRenamedFields()
         {
             var problem = NewRepository().GetProblemList(1001).Single();
+            Assert.That(problem.ProblemListSID, Is.EqualTo(50001));
             Assert.That(problem.IcdCode, Is.EqualTo("E11.9"));
             Assert.That(problem.IcdVersion, Is.EqualTo("10"));
             Assert.That(problem.Station, Is.EqualTo(544));

@@ -2,7 +2,8 @@
 // that answers the operations ViaRepository calls (loginVIA, select, getNotesWithText,
 // getRadiologyReports, getConsultsForPatient, getAllOrders) from data files of VistA users and
 // patients, in the message shape of the WCF client under Mono; any other operation is a SOAP fault.
-// Settings (port, the consuming application's token and password, session length) are in App.config.
+// Settings (port, the consuming application's token and password, session length) are in App.config;
+// a user's sessionMinutes attribute overrides the session length.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -148,7 +149,8 @@ namespace ViaStandIn
                 return new userTO { fault = Fault("User " + Attr(user, "name") + " does not have the VIAB WEB SERVICES OPTION.") };
 
             var sessionId = Guid.NewGuid().ToString("N");
-            _sessions[sessionId] = new Session { User = user, Expires = DateTime.Now.AddMinutes(_sessionMinutes) };
+            var minutes = (int?)user.Attribute("sessionMinutes") ?? _sessionMinutes;
+            _sessions[sessionId] = new Session { User = user, Expires = DateTime.Now.AddMinutes(minutes) };
             return new userTO
             {
                 DUZ = sessionId,

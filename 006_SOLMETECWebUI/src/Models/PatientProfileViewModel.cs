@@ -56,7 +56,7 @@ namespace SOLMETEC.WebUI.Models
         /// <summary>
         /// The files uploaded with this post.
         /// </summary>
-        public IList<HttpPostedFileBase> PdfsToAttach { get; set; }
+        public List<HttpPostedFileBase> PdfsToAttach { get; set; }
 
         /// <summary>
         /// The files kept so far.
