@@ -4,7 +4,7 @@ INSERT INTO App.SOLMETEC_XdwFacilities VALUES (544, 'Columbia SC VA Medical Cent
 INSERT INTO App.SOLMETEC_Divisions VALUES ('544', 544, 'Columbia Main'), ('544GA', 544, 'Greenville CBOC') ON CONFLICT DO NOTHING;
 INSERT INTO App.SOLMETEC_XdwUsers (NetWorkName, LastName, FirstName, LCustomerID) VALUES
     ('WEBCLIN1', 'Web', 'One', 21), ('WEBCLIN2', 'Web', 'Two', 21), ('WEBCLIN3', 'Web', 'Three', 21),
-    ('WEBNOFAC', 'Web', 'None', NULL);
+    ('WEBCLIN4', 'Web', 'Four', 21), ('WEBNOFAC', 'Web', 'None', NULL);
 INSERT INTO App.SOLMETEC_XdwCustomerFacilities VALUES (21, 544);
 INSERT INTO App.SOLMETEC_UsersV2 (UserName, CanAnnounce) VALUES ('REGION07\WEBCLIN1', true);
 

@@ -115,7 +115,7 @@ namespace SOLMETEC.WebUI.Tests
         public void RoiSearch_PatientsWithDisclosuresInTheRange()
         {
             var roiService = (IRoiService)new NinjectDependencyResolver(new StandardKernel()).GetService(typeof(IRoiService));
-            var result = roiService.RoiSearch("6789", "DOE", startDate: new DateTime(2026, 1, 1), endDate: new DateTime(2026, 12, 31)).Single();
+            var result = roiService.RoiSearch("6789", "DOE", startDate: new DateTime(2026, 1, 1), endDate: new DateTime(2026, 6, 30)).Single();
             Assert.That(result.Patient.PatientIcn, Is.EqualTo("1001V100001"));
             Assert.That(result.Disclosures.Select(d => d.DisclosureId), Is.EquivalentTo(new[] { 9101, 9102 }));
             Assert.That(result.Disclosures.Single(d => d.DisclosureId == 9101).Natures.Single().NatureName, Is.EqualTo("Laboratory Results"));

@@ -62,7 +62,9 @@ namespace SOLMETEC.WebUI.Tests
 
         public HttpResponseMessage Post(string formPath, string postPath, MultipartFormDataContent content)
         {
-            content.Add(new StringContent(Token(formPath)), "__RequestVerificationToken");
+            var token = new StringContent(Token(formPath));
+            token.Headers.ContentDisposition = new System.Net.Http.Headers.ContentDispositionHeaderValue("form-data") { Name = "\"__RequestVerificationToken\"" };
+            content.Add(token);
             return _client.PostAsync(postPath, content).Result;
         }
 
