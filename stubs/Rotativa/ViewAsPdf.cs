@@ -43,8 +43,11 @@ namespace Rotativa
             view.Render(new ViewContext(context, view, viewData, context.Controller.TempData, html), html);
 
             var runtimeDir = Path.Combine(Path.GetTempPath(), "wkhtmltopdf-runtime");
-            Directory.CreateDirectory(runtimeDir);
-            Process.Start("chmod", "700 " + runtimeDir)?.WaitForExit();
+            if (!Directory.Exists(runtimeDir))
+            {
+                Directory.CreateDirectory(runtimeDir);
+                Process.Start("chmod", "700 " + runtimeDir)?.WaitForExit();
+            }
             var start = new ProcessStartInfo("wkhtmltopdf", "--quiet --page-size " + PageSize + " " + CustomSwitches + " - -")
             {
                 UseShellExecute = false,

@@ -32,7 +32,6 @@ class Settings
 class Session
 {
     const int PacketSize = 4096;
-    static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
     readonly TcpClient _client;
     readonly NetworkStream _stream;
     readonly string _pgConnectionString;
@@ -147,7 +146,7 @@ class Session
         _pg.Open();
         var t = new Tokens();
         t.EnvChange(1, "SOLMETEC", "master");
-        t.Byte(0xE3); t.UShort(8); t.Byte(7); t.Byte(5); t.Bytes(Collation); t.Byte(0);
+        t.Byte(0xE3); t.UShort(8); t.Byte(7); t.Byte(5); t.Bytes(Tokens.Collation); t.Byte(0);
         t.EnvChange(4, PacketSize.ToString(), PacketSize.ToString());
         const string program = "SQL Server stand-in";
         t.Byte(0xAD); t.UShort((ushort)(1 + 4 + 1 + program.Length * 2 + 4));
@@ -417,6 +416,7 @@ class Reader
 /// <summary>Builds the token stream of a server reply.</summary>
 class Tokens
 {
+    public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
     readonly MemoryStream _s = new();
     public byte[] ToArray() => _s.ToArray();
     public void Byte(byte b) => _s.WriteByte(b);
@@ -475,8 +475,8 @@ class Tokens
                 case Kind.Float: Byte(0x6D); Byte(8); break;
                 case Kind.Decimal: Byte(0x6A); Byte(0x11); Byte(38); Byte(scales[i]); break;
                 case Kind.DateTime: Byte(0x6F); Byte(8); break;
-                case Kind.Text: Byte(0xE7); UShort(8000); Bytes(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 }); break;
-                case Kind.LongText: Byte(0xE7); UShort(0xFFFF); Bytes(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 }); break;
+                case Kind.Text: Byte(0xE7); UShort(8000); Bytes(Collation); break;
+                case Kind.LongText: Byte(0xE7); UShort(0xFFFF); Bytes(Collation); break;
             }
             BVarChar(reader.GetName(i));
         }

@@ -2,6 +2,7 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
+using SOLMETEC.Models;
 
 namespace SOLMETEC.WebUI.Infrastructure
 {
@@ -12,7 +13,11 @@ namespace SOLMETEC.WebUI.Infrastructure
     {
         protected override bool AuthorizeCore(HttpContextBase httpContext)
         {
-            var user = DependencyResolver.Current.GetService<IUserService>().GetUser();
+            return Allows(DependencyResolver.Current.GetService<IUserService>().GetUser());
+        }
+
+        protected virtual bool Allows(User user)
+        {
             return user != null && user.Facilities != null && user.Facilities.Values.Any(f => f.PHIPII);
         }
 

@@ -1,5 +1,4 @@
-using System.Web;
-using System.Web.Mvc;
+using SOLMETEC.Models;
 
 namespace SOLMETEC.WebUI.Infrastructure
 {
@@ -8,10 +7,9 @@ namespace SOLMETEC.WebUI.Infrastructure
     /// </summary>
     public class SolmetecAuthorizeOrAnnounceAttribute : SolmetecAuthorizeAttribute
     {
-        protected override bool AuthorizeCore(HttpContextBase httpContext)
+        protected override bool Allows(User user)
         {
-            var user = DependencyResolver.Current.GetService<IUserService>().GetUser();
-            return base.AuthorizeCore(httpContext) || (user != null && user.CanCreateAnnouncement);
+            return base.Allows(user) || (user != null && user.CanCreateAnnouncement);
         }
     }
 }
