@@ -41,7 +41,6 @@ namespace ViaStandIn
     {
         public XElement User;
         public DateTime Expires;
-        public XElement Patient;
     }
 
     public class ViaServer
@@ -186,21 +185,26 @@ namespace ViaStandIn
                 return new patientTO { fault = fault };
             if (!session.User.Elements("division").Any(d => Attr(d, "siteId") == bean.provider.loginSiteCode))
                 return new patientTO { fault = Fault("Division specified is invalid for user") };
-            var localPid = bean.patient?.localPid;
-            var patient = _data.FirstOrDefault(e => e.Name == "patient" && Attr(e, "site") == Attr(session.User, "site") && Attr(e, "localPid") == localPid);
+            var patient = Patient(session, bean, out fault);
             if (patient == null)
-                return new patientTO { fault = Fault("Patient " + localPid + " was not found at site " + Attr(session.User, "site")) };
-            session.Patient = patient;
-            return new patientTO { localPid = localPid, mpiPid = Attr(patient, "mpiPid") };
+                return new patientTO { fault = fault };
+            return new patientTO { localPid = bean.patient.localPid, mpiPid = Attr(patient, "mpiPid") };
         }
 
-        /// <summary>The selected patient's records of a kind, with the CPRS timestamp each carries.</summary>
+        /// <summary>The patient the bean names at the session user's site, or the fault that says it is not there.</summary>
+        private XElement Patient(Session session, queryBean bean, out faultTO fault)
+        {
+            var localPid = bean.patient?.localPid;
+            var patient = _data.FirstOrDefault(e => e.Name == "patient" && Attr(e, "site") == Attr(session.User, "site") && Attr(e, "localPid") == localPid);
+            fault = patient == null ? Fault("Patient " + localPid + " was not found at site " + Attr(session.User, "site")) : null;
+            return patient;
+        }
+
+        /// <summary>The named patient's records of a kind, with the CPRS timestamp each carries.</summary>
         private IEnumerable<XElement> Records(queryBean bean, string kind, out faultTO fault)
         {
             var session = Find(bean, out fault);
-            if (session != null && session.Patient == null)
-                fault = Fault("No patient has been selected");
-            return fault != null ? null : session.Patient.Elements(kind);
+            return session == null ? null : Patient(session, bean, out fault)?.Elements(kind);
         }
 
         private static string Timestamp(XElement record)
