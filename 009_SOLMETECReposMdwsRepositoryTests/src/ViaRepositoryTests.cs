@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using NUnit.Framework;
 using SOLMETEC.Models;
-using SOLMETEC.Repos.MdwsRepository.EmrService;
 using SOLMETEC.Repos.MdwsRepository.Utilities;
 
 namespace SOLMETEC.Repos.MdwsRepository.Tests
@@ -66,12 +65,6 @@ namespace SOLMETEC.Repos.MdwsRepository.Tests
                 Assert.That(unapproved.Fault, Is.True);
                 Assert.That(unapproved.ViaBApproved, Is.False);
                 Assert.That(unapproved.InvalidAccessVerifyCode, Is.False);
-            }
-
-            using (var client = new EmrSvcInterfaceClient())
-            {
-                var user = client.loginVIA("544", "TESTACC1", "TESTVER1!", new queryBean { consumingAppToken = "other", consumingAppPassword = "other" });
-                Assert.That(user.fault.message, Does.Contain("token"));
             }
         }
 

@@ -11,8 +11,6 @@ namespace Rotativa.Options
 {
     public enum Size
     {
-        A4,
-        Legal,
         Letter
     }
 }

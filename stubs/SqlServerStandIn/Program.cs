@@ -168,14 +168,8 @@ class Session
     byte[] Rpc(byte[] payload)
     {
         var r = new Reader(payload, SkipAllHeaders(payload));
-        var nameLength = r.UShort();
-        string procName = null;
-        if (nameLength == 0xFFFF)
-        {
-            var procId = r.UShort();
-            if (procId != 10) throw new InvalidOperationException("unsupported RPC proc id " + procId);
-        }
-        else procName = r.String(nameLength);
+        if (r.UShort() != 0xFFFF || r.UShort() != 10)
+            throw new InvalidOperationException("unsupported RPC: only sp_executesql is taken");
         r.UShort();
         var values = new List<(string Name, object Value, NpgsqlDbType? Type)>();
         while (!r.End)
@@ -184,20 +178,9 @@ class Session
             r.Byte();
             values.Add(ReadParameter(r, name));
         }
-        string sql;
+        var sql = (string)values[0].Value;
         var parameters = new List<NpgsqlParameter>();
-        IEnumerable<(string Name, object Value, NpgsqlDbType? Type)> named;
-        if (procName == null)
-        {
-            sql = (string)values[0].Value;
-            named = values.Skip(2);
-        }
-        else
-        {
-            sql = "EXEC " + procName + " " + string.Join(", ", values.Select(v => v.Name));
-            named = values;
-        }
-        foreach (var v in named)
+        foreach (var v in values.Skip(2))
         {
             var p = new NpgsqlParameter { ParameterName = "p_" + v.Name.TrimStart('@'), Value = v.Value ?? DBNull.Value };
             if (v.Type.HasValue) p.NpgsqlDbType = v.Type.Value;
@@ -238,9 +221,8 @@ class Session
                 return (name, new DateTime(1900, 1, 1).AddDays(days).AddMilliseconds(Math.Round(ticks / 0.3)), NpgsqlDbType.Timestamp);
             }
             case 0x2A: // DATETIME2
-            case 0x28: // DATE
             {
-                var scale = type == 0x2A ? r.Byte() : 0;
+                var scale = r.Byte();
                 var len = r.Byte();
                 if (len == 0) return (name, null, NpgsqlDbType.Timestamp);
                 var timeLen = len - 3;
@@ -250,41 +232,14 @@ class Session
                 var value = new DateTime(1, 1, 1).AddDays(days).AddTicks(time * (long)Math.Pow(10, 7 - scale));
                 return (name, value, NpgsqlDbType.Timestamp);
             }
-            case 0x6A: // DECIMALN
-            case 0x6C: // NUMERICN
-            {
-                r.Byte(); r.Byte(); var scale = r.Byte(); var len = r.Byte();
-                if (len == 0) return (name, null, NpgsqlDbType.Numeric);
-                var positive = r.Byte() == 1;
-                var magnitude = new BigInteger(r.Bytes(len - 1), isUnsigned: true);
-                var value = (decimal)magnitude / (decimal)Math.Pow(10, scale);
-                return (name, positive ? value : -value, NpgsqlDbType.Numeric);
-            }
             case 0xE7: // NVARCHAR
-            case 0xEF: // NCHAR
-            case 0xA7: // VARCHAR
-            case 0xAF: // CHAR
             {
-                var unicode = type == 0xE7 || type == 0xEF;
                 var max = r.UShort(); r.Bytes(5);
                 byte[] data;
                 if (max == 0xFFFF) data = r.Plp();
                 else { var len = r.UShort(); data = len == 0xFFFF ? null : r.Bytes(len); }
                 if (data == null) return (name, null, null);
-                return (name, unicode ? Encoding.Unicode.GetString(data) : Encoding.Latin1.GetString(data), NpgsqlDbType.Text);
-            }
-            case 0x63: // NTEXT
-            {
-                r.Int(); r.Bytes(5);
-                var len = r.Int();
-                return (name, len < 0 ? null : Encoding.Unicode.GetString(r.Bytes(len)), NpgsqlDbType.Text);
-            }
-            case 0xA5: // BIGVARBINARY
-            {
-                var max = r.UShort();
-                if (max == 0xFFFF) return (name, r.Plp(), NpgsqlDbType.Bytea);
-                var len = r.UShort();
-                return (name, len == 0xFFFF ? null : r.Bytes(len), NpgsqlDbType.Bytea);
+                return (name, Encoding.Unicode.GetString(data), NpgsqlDbType.Text);
             }
             default:
                 throw new InvalidOperationException($"unsupported parameter type 0x{type:X2} for {name}");
@@ -447,7 +402,7 @@ class Tokens
         BVarChar(server); Byte(0); Int(1);
     }
 
-    enum Kind { Int16, Int32, Int64, Bit, Real, Float, Decimal, DateTime, Text, LongText }
+    enum Kind { Int16, Int32, Int64, Bit, Float, Decimal, DateTime, Text, LongText }
 
     public void ResultSet(NpgsqlDataReader reader, List<object[]> rows)
     {
@@ -459,7 +414,7 @@ class Tokens
         {
             var type = reader.GetFieldType(i);
             kinds[i] = type == typeof(short) ? Kind.Int16 : type == typeof(int) ? Kind.Int32 : type == typeof(long) ? Kind.Int64
-                : type == typeof(bool) ? Kind.Bit : type == typeof(float) ? Kind.Real : type == typeof(double) ? Kind.Float
+                : type == typeof(bool) ? Kind.Bit : type == typeof(double) ? Kind.Float
                 : type == typeof(decimal) ? Kind.Decimal : type == typeof(DateTime) || type == typeof(DateTimeOffset) ? Kind.DateTime
                 : rows.Any(r => r[i] is not DBNull && r[i].ToString().Length > 4000) ? Kind.LongText : Kind.Text;
             if (kinds[i] == Kind.Decimal)
@@ -471,7 +426,6 @@ class Tokens
                 case Kind.Int32: Byte(0x26); Byte(4); break;
                 case Kind.Int64: Byte(0x26); Byte(8); break;
                 case Kind.Bit: Byte(0x68); Byte(1); break;
-                case Kind.Real: Byte(0x6D); Byte(4); break;
                 case Kind.Float: Byte(0x6D); Byte(8); break;
                 case Kind.Decimal: Byte(0x6A); Byte(0x11); Byte(38); Byte(scales[i]); break;
                 case Kind.DateTime: Byte(0x6F); Byte(8); break;
@@ -502,7 +456,6 @@ class Tokens
             case Kind.Int32: Byte(4); Int((int)v); break;
             case Kind.Int64: Byte(8); _s.Write(BitConverter.GetBytes((long)v)); break;
             case Kind.Bit: Byte(1); Byte((bool)v ? (byte)1 : (byte)0); break;
-            case Kind.Real: Byte(4); _s.Write(BitConverter.GetBytes((float)v)); break;
             case Kind.Float: Byte(8); _s.Write(BitConverter.GetBytes((double)v)); break;
             case Kind.Decimal:
             {
