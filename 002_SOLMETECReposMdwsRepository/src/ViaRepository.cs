@@ -107,8 +107,8 @@ namespace SOLMETEC.Repos.MdwsRepository
             // dereference throws.
             myQueryBean.ViaPatient.LocalPid = patientIen;
 
-            // The shared _queryBean keeps this patient and provider, so later note, radiology,
-            // consult and order calls on this instance query the patient selected here.
+            // The shared _queryBean keeps this patient and provider, so later order calls on this
+            // instance query the patient selected here; all later calls use this provider.
             _queryBean.patient.localPid = patientIen;
             _queryBean.patient.localSiteId = myQueryBean.ViaProvider.LoginSiteCode;
             _queryBean.provider = new EmrService.provider
@@ -216,11 +216,16 @@ namespace SOLMETEC.Repos.MdwsRepository
             var dtFrom = MdwsDataUtilities.DatetoCprsFormat(fromDate);
             var dtTo = MdwsDataUtilities.DatetoCprsFormat(toDate);
 
-            // This call reuses the patient already on the shared bean rather than the one in
-            // myQueryBean.
+            // As for notes, the patient is rebuilt from the caller's bean.
             _queryBean.startDate = dtFrom;
             _queryBean.endDate = dtTo;
             _queryBean.maxRecords = numResults.ToString();
+            _queryBean.patient = new EmrService.patient
+                                     {
+                                         localPid = myQueryBean.ViaPatient.LocalPid,
+                                         localSiteId = myQueryBean.ViaPatient.LocalSiteId,
+                                         mpiPid = myQueryBean.ViaPatient.MpiPid
+                                     };
 
             var p = _emrClient.getRadiologyReports(_queryBean);
 
@@ -251,6 +256,13 @@ namespace SOLMETEC.Repos.MdwsRepository
         
         public IList<MdwsConsult> GetConsults(ViaQueryBean myQueryBean)
         {
+            _queryBean.patient = new EmrService.patient
+                                     {
+                                         localPid = myQueryBean.ViaPatient.LocalPid,
+                                         localSiteId = myQueryBean.ViaPatient.LocalSiteId,
+                                         mpiPid = myQueryBean.ViaPatient.MpiPid
+                                     };
+
             var p = _emrClient.getConsultsForPatient(_queryBean);
 
             if (p.fault != null)
@@ -260,7 +272,7 @@ namespace SOLMETEC.Repos.MdwsRepository
                 return new List<MdwsConsult>();
 
             var x = p.arrays[0];
-            var a = x.consults;
+            var a = x == null ? null : x.consults;
 
             // Status comparison is exact and case-sensitive, so only "Active" and "Pending"
             // consults are returned.

@@ -110,6 +110,10 @@ namespace SOLMETEC.Repos.MdwsRepository.Tests
                 Assert.That(report.ProcedureName, Is.EqualTo("CHEST 2 VIEWS"));
                 Assert.That(report.ImpressionText, Is.EqualTo("No acute disease."));
                 Assert.That(report.ReportText, Is.EqualTo("Lungs are clear."));
+
+                // The caller's bean names the patient, not the one this instance selected last.
+                bean.ViaPatient.LocalPid = "7002";
+                Assert.That(repository.GetRadiologyReports(DateTime.Now.AddDays(-180), DateTime.Now.AddDays(1), 10, bean).Single().RadiologyReportId, Is.EqualTo("R7"));
             }
         }
 
@@ -123,10 +127,13 @@ namespace SOLMETEC.Repos.MdwsRepository.Tests
                 Assert.That(consults.Select(c => c.ConsultId), Is.EqualTo(new[] { "C1", "C2" }));
                 Assert.That(consults[0].ConsultTitle, Is.EqualTo("CARDIOLOGY"));
                 Assert.That(consults[0].StartDate, Is.EqualTo("20261201"));
+
+                bean.ViaPatient.LocalPid = "7002";
+                Assert.That(repository.GetConsults(bean).Single().ConsultId, Is.EqualTo("C7"));
             }
             using (var repository = new ViaRepository())
             {
-                // No patient has been selected on this instance, so the service answers a fault.
+                // GetPatient has not run on this instance, so it holds no provider and the service answers a fault.
                 Assert.Throws<ApplicationException>(() => repository.GetConsults(bean));
             }
         }
