@@ -248,8 +248,8 @@ namespace SOLMETEC.Repos.UserRepository
         /// </summary>
         public void UpdateUserFacility(int applicationUserID, UserFacility userFacility)
         {
-            // Only counted below; the new object is never attached from this query, so updating
-            // relies on attaching a detached entity by key.
+            // Counted below; an existing row is read through it and takes the new values, so a row
+            // this context already tracks (from GetUser) is updated in place.
             var foo = _context.UserFacility.Where(uf => uf.UserId == applicationUserID && uf.sta3n == userFacility.sta3n);
             DtoUserFacility dtoUserFacility = new DtoUserFacility {
                 UserId = applicationUserID,
@@ -268,7 +268,7 @@ namespace SOLMETEC.Repos.UserRepository
             {
                 // The row exists, so let SQL server do an
                 // update.
-                _context.Entry(dtoUserFacility).State = System.Data.Entity.EntityState.Modified;
+                _context.Entry(foo.First()).CurrentValues.SetValues(dtoUserFacility);
             }
 
             _context.SaveChanges();

@@ -33,6 +33,13 @@ namespace SOLMETEC.Repos.UserRepository.Tests
             var updated = new UserRepository(new UserContext()).GetUser("REGION02\\TESTUSER4").Facilities[528];
             Assert.That(updated.ViaB, Is.False);
             Assert.That(updated.LastAuthDateTime, Is.EqualTo(new DateTime(2026, 2, 3)));
+
+            // The same repository first loads the user, as the web application does in a new session.
+            var repository = new UserRepository(new UserContext());
+            var loaded = repository.GetUser("REGION02\\TESTUSER4").Facilities[528];
+            loaded.ViaB = true;
+            repository.UpdateUserFacility(user.ApplicationUserID, loaded);
+            Assert.That(new UserRepository(new UserContext()).GetUser("REGION02\\TESTUSER4").Facilities[528].ViaB, Is.True);
         }
 
         [Test]
