@@ -174,7 +174,7 @@ namespace SOLMETEC.WebUI.Controllers
             var sessionKey = viewModel.cacheInSession();
 
 
-            TempData["ElapsedTime"] = ViewBag.ElapsedTime;
+            TempData["ElapsedTime"] = stopWatch.Elapsed.TotalSeconds;
 
 
             _patientProfileService.LogItem( stopWatch, patient, user.DomainPlusNetworkUserName, "PatientProfile" );
