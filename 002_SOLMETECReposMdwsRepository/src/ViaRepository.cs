@@ -178,12 +178,7 @@ namespace SOLMETEC.Repos.MdwsRepository
             // The service takes the record limit as a string.
             _queryBean.maxRecords = numResults.ToString();
             // The patient is rebuilt from the caller's bean, replacing what GetPatient set.
-            _queryBean.patient = new EmrService.patient
-                                     {
-                                         localPid = myQueryBean.ViaPatient.LocalPid,
-                                         localSiteId = myQueryBean.ViaPatient.LocalSiteId,
-                                         mpiPid = myQueryBean.ViaPatient.MpiPid
-                                     };
+            _queryBean.patient = PatientOf(myQueryBean);
 
             var p = _emrClient.getNotesWithText(_queryBean);
 
@@ -220,12 +215,7 @@ namespace SOLMETEC.Repos.MdwsRepository
             _queryBean.startDate = dtFrom;
             _queryBean.endDate = dtTo;
             _queryBean.maxRecords = numResults.ToString();
-            _queryBean.patient = new EmrService.patient
-                                     {
-                                         localPid = myQueryBean.ViaPatient.LocalPid,
-                                         localSiteId = myQueryBean.ViaPatient.LocalSiteId,
-                                         mpiPid = myQueryBean.ViaPatient.MpiPid
-                                     };
+            _queryBean.patient = PatientOf(myQueryBean);
 
             var p = _emrClient.getRadiologyReports(_queryBean);
 
@@ -256,12 +246,7 @@ namespace SOLMETEC.Repos.MdwsRepository
         
         public IList<MdwsConsult> GetConsults(ViaQueryBean myQueryBean)
         {
-            _queryBean.patient = new EmrService.patient
-                                     {
-                                         localPid = myQueryBean.ViaPatient.LocalPid,
-                                         localSiteId = myQueryBean.ViaPatient.LocalSiteId,
-                                         mpiPid = myQueryBean.ViaPatient.MpiPid
-                                     };
+            _queryBean.patient = PatientOf(myQueryBean);
 
             var p = _emrClient.getConsultsForPatient(_queryBean);
 
@@ -288,6 +273,19 @@ namespace SOLMETEC.Repos.MdwsRepository
                                                                 StopDate = cn.stopDate
 
                                                             }).ToList();
+        }
+
+        /// <summary>
+        /// The service's patient built from the one the caller's bean names.
+        /// </summary>
+        private static EmrService.patient PatientOf(ViaQueryBean myQueryBean)
+        {
+            return new EmrService.patient
+            {
+                localPid = myQueryBean.ViaPatient.LocalPid,
+                localSiteId = myQueryBean.ViaPatient.LocalSiteId,
+                mpiPid = myQueryBean.ViaPatient.MpiPid
+            };
         }
 
         #region Deconstructors
