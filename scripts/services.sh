@@ -61,10 +61,10 @@ start_via_standin() {
     wait_for_port 8085
 }
 
-# Serves the web root 006_SOLMETECWebUI (built with the solution) through fastcgi-mono-server4
+# Serves the web root SOLMETEC.WebUI (built with the solution) through fastcgi-mono-server4
 # behind nginx on 127.0.0.1:8080.
 start_web_host() {
-    local web="$PWD/006_SOLMETECWebUI" conf="$RUN_DIR/nginx"
+    local web="$PWD/SOLMETEC.WebUI" conf="$RUN_DIR/nginx"
     mkdir -p "$conf/tmp"
     cat > "$conf/nginx.conf" <<CONF
 user root;

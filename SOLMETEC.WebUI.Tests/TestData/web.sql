@@ -1,5 +1,6 @@
 -- Test rows for the web tests (loaded by test.sh after Database/). The tests also use patient
--- 1001 (SSN 123456789 at 544) of 008's test rows and VistA user TESTACC1 of 009's.
+-- 1001 (SSN 123456789 at 544) of the patient repository tests' rows and VistA user TESTACC1 of
+-- the VIA repository tests'.
 INSERT INTO App.SOLMETEC_XdwFacilities VALUES (544, 'Columbia SC VA Medical Center', 7, 'District 2') ON CONFLICT DO NOTHING;
 INSERT INTO App.SOLMETEC_Divisions VALUES ('544', 544, 'Columbia Main'), ('544GA', 544, 'Greenville CBOC') ON CONFLICT DO NOTHING;
 INSERT INTO App.SOLMETEC_XdwUsers (NetWorkName, LastName, FirstName, LCustomerID) VALUES
