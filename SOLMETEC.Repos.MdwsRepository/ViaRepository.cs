@@ -34,14 +34,14 @@ namespace SOLMETEC.Repos.MdwsRepository
             // callers must check Fault before using QueryBean.
             var p = _emrClient.loginVIA(siteCode, accessCode, verifyCode, _queryBean);
 
-            if ((p == null))
+            if (p == null)
             {
                 vu.Fault = true;
                 vu.FaultMessage = "The VistA Web Service failed to return data at this time. Please try again.";
                 return vu;
             }
             
-            if ((p.divisions != null))
+            if (p.divisions != null)
             {
                 vu.Divisions = p.divisions.Select(d => new Division
                     {
@@ -141,19 +141,18 @@ namespace SOLMETEC.Repos.MdwsRepository
             // Queries whatever patient and provider the last GetPatient call left on the shared
             // bean.
             var p = _emrClient.getAllOrders(_queryBean);
-            var o = p.arrays[0];
-            var z = o.items;
+            var items = p.arrays[0].items;
             // Matching is case-insensitive substring, so one status can be counted under more than
             // one heading.
-            var a = z.Where(m => m.status.ToLower().Contains("active"));
-            var pending = z.Where(m => m.status.ToLower().Contains("pending"));
-            var scheduled = z.Where(m => m.status.ToLower().Contains("scheduled"));
-            var completed = z.Where(m => m.status.ToLower().Contains("complete"));
-            var cancelled = z.Where(m => m.status.ToLower().Contains("cancelled"));
+            var active = items.Where(m => m.status.ToLower().Contains("active"));
+            var pending = items.Where(m => m.status.ToLower().Contains("pending"));
+            var scheduled = items.Where(m => m.status.ToLower().Contains("scheduled"));
+            var completed = items.Where(m => m.status.ToLower().Contains("complete"));
+            var cancelled = items.Where(m => m.status.ToLower().Contains("cancelled"));
 
             Dictionary<string, int> orders = new Dictionary<string, int>()
             {
-                {"Active", a.Count()},
+                {"Active", active.Count()},
                 {"Pending", pending.Count()},
                 {"Scheduled", scheduled.Count()},
                 {"Completed", completed.Count()},

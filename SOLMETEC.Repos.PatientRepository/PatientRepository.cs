@@ -153,15 +153,15 @@ namespace SOLMETEC.Repos.PatientRepository
             try
             {
                 Patient patient = null;
-                var ssnsTopatientCnt = _context.Database.SqlQuery<SsnToSid>(
+                var ssnToSids = _context.Database.SqlQuery<SsnToSid>(
                     "EXEC App.SOLMETEC_usp_GetPatientBySSN @SSN, @sta3n",
                     new SqlParameter("SSN", patientSsn),
                     new SqlParameter("sta3n", sta3n)).ToList();
                 
                 // Only the first mapping row is used. When one SSN maps to several sids at the
                 // station, the rest are ignored.
-                if (ssnsTopatientCnt != null && ssnsTopatientCnt.Count() > 0 && ssnsTopatientCnt.First().PatientSid != null)
-                    patient = GetPatient(ssnsTopatientCnt.First().PatientSid);
+                if (ssnToSids != null && ssnToSids.Count() > 0 && ssnToSids.First().PatientSid != null)
+                    patient = GetPatient(ssnToSids.First().PatientSid);
                 return patient;
             }
             catch (SqlException ex)
@@ -210,8 +210,7 @@ namespace SOLMETEC.Repos.PatientRepository
                 var probs = _context.Database.SqlQuery<UspProblemDiagnosis>("EXEC App.SOLMETEC_usp_GetProbs @pid", new SqlParameter("pid", l_patientSid));
                 // Copies the procedure's columns onto the model, renaming them along the way. The
                 // sensitive-diagnosis flags are passed through unchanged.
-                IList<ProblemDiagnosis> list = probs.Select(p => new ProblemDiagnosis() { ProblemListSID = p.ProblemListSID, Problem = p.Problem, IcdCode = p.ICDCode, IcdVersion = p.ICDVersion, Station = p.Sta3n, StationName = p.StationName, SensitiveDx = p.SensitiveDx, AbuseDx = p.AbuseDx, HivDx = p.HIVDx, SickleDx = p.SickleDx }).ToList();
-                return list;
+                return probs.Select(p => new ProblemDiagnosis() { ProblemListSID = p.ProblemListSID, Problem = p.Problem, IcdCode = p.ICDCode, IcdVersion = p.ICDVersion, Station = p.Sta3n, StationName = p.StationName, SensitiveDx = p.SensitiveDx, AbuseDx = p.AbuseDx, HivDx = p.HIVDx, SickleDx = p.SickleDx }).ToList();
             }
             catch (SqlException ex)
             {
@@ -505,8 +504,7 @@ namespace SOLMETEC.Repos.PatientRepository
                 }
                 var ud = _context.Database.SqlQuery<UspUsageData>(
                     "EXEC App.SOLMETEC_usp_UsageData2 @timegroup, @statistic, @sta3n, @userID", param0, param1, param2, param3);
-                var usageData = ud.ToList();
-                return usageData;
+                return ud.ToList();
             }
             catch (SqlException ex)
             {
@@ -529,9 +527,8 @@ namespace SOLMETEC.Repos.PatientRepository
         {
             try
             {
-                var temp = _context.Database.SqlQuery<UsageReportParametersUser>(
+                return _context.Database.SqlQuery<UsageReportParametersUser>(
                     "EXEC App.SOLMETEC_usp_ProductionAccessLogUniqueUsers").ToList();
-                return temp;
             }
             catch (SqlException ex)
             {
@@ -550,9 +547,8 @@ namespace SOLMETEC.Repos.PatientRepository
         {
             try
             {
-                var temp = _context.Database.SqlQuery<UsageReportParametersSta3n>(
+                return _context.Database.SqlQuery<UsageReportParametersSta3n>(
                     "EXEC App.SOLMETEC_usp_ProductionAccessLogUniqueSta3n").ToList();
-                return temp;
             }
             catch (SqlException ex)
             {
@@ -574,9 +570,8 @@ namespace SOLMETEC.Repos.PatientRepository
         {
             try
             {
-                var temp = _context.Database.SqlQuery<UspCurrentUsage>(
+                return _context.Database.SqlQuery<UspCurrentUsage>(
                     "EXEC App.SOLMETEC_usp_CurrentUsage @timeframe", new SqlParameter("timeframe", timeframe)).ToList();
-                return temp;
             }
             catch (SqlException ex)
             {
@@ -598,9 +593,8 @@ namespace SOLMETEC.Repos.PatientRepository
         {
             try
             {
-                var temp = _context.Database.SqlQuery<UspAnnouncement>(
+                return _context.Database.SqlQuery<UspAnnouncement>(
                     "EXEC App.SOLMETEC_usp_GetAnnouncement @active", new SqlParameter("active", active)).ToList();
-                return temp;
             }
             catch (SqlException ex)
             {
@@ -631,8 +625,7 @@ namespace SOLMETEC.Repos.PatientRepository
             {
                 // A table-valued function is queried with SELECT rather than EXEC, so the result
                 // columns must match the ActiveUserCount properties by name.
-                var temp = _context.Database.SqlQuery<ActiveUserCount>("SELECT * FROM App.SOLMETEC_UDF_ActiveUserCount()").ToList();
-                return temp;
+                return _context.Database.SqlQuery<ActiveUserCount>("SELECT * FROM App.SOLMETEC_UDF_ActiveUserCount()").ToList();
             }
             catch (SqlException ex)
             {
@@ -651,8 +644,7 @@ namespace SOLMETEC.Repos.PatientRepository
         {
             try
             {
-                var temp = _context.Database.SqlQuery<UserCounts>("EXEC App.SOLMETEC_usp_UserCounts").ToList();
-                return temp;
+                return _context.Database.SqlQuery<UserCounts>("EXEC App.SOLMETEC_usp_UserCounts").ToList();
             }
             catch (SqlException ex)
             {
@@ -671,9 +663,8 @@ namespace SOLMETEC.Repos.PatientRepository
         {
             try
             {
-                var temp = _context.Database.SqlQuery<UspUniqueVeteran>(
+                return _context.Database.SqlQuery<UspUniqueVeteran>(
                     "EXEC App.SOLMETEC_usp_UniqueVeterans").ToList();
-                return temp;
             }
             catch (SqlException ex)
             {

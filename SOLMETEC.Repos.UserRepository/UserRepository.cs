@@ -250,7 +250,7 @@ namespace SOLMETEC.Repos.UserRepository
         {
             // Counted below; an existing row is read through it and takes the new values, so a row
             // this context already tracks (from GetUser) is updated in place.
-            var foo = _context.UserFacility.Where(uf => uf.UserId == applicationUserID && uf.sta3n == userFacility.sta3n);
+            var existingRows = _context.UserFacility.Where(uf => uf.UserId == applicationUserID && uf.sta3n == userFacility.sta3n);
             DtoUserFacility dtoUserFacility = new DtoUserFacility {
                 UserId = applicationUserID,
                 sta3n = userFacility.sta3n,
@@ -260,7 +260,7 @@ namespace SOLMETEC.Repos.UserRepository
                 admin = userFacility.Admin
             };
 
-            if (foo.Count() == 0)
+            if (existingRows.Count() == 0)
             {
                 // The row is missing, add it.
                 _context.UserFacility.Add(dtoUserFacility);
@@ -268,7 +268,7 @@ namespace SOLMETEC.Repos.UserRepository
             {
                 // The row exists, so let SQL server do an
                 // update.
-                _context.Entry(foo.First()).CurrentValues.SetValues(dtoUserFacility);
+                _context.Entry(existingRows.First()).CurrentValues.SetValues(dtoUserFacility);
             }
 
             _context.SaveChanges();
@@ -294,8 +294,7 @@ namespace SOLMETEC.Repos.UserRepository
 
         public StationInfo GetStationInfo(short station)
         {
-            StationInfo stationInfo = _context.StationInfo.FirstOrDefault(s => s.StationInfoId == station);
-            return stationInfo;
+            return _context.StationInfo.FirstOrDefault(s => s.StationInfoId == station);
         }
 
         /// <summary>
@@ -318,14 +317,12 @@ namespace SOLMETEC.Repos.UserRepository
 
         public List<Visn> GetVisn()
         {
-            List<Visn> visn = _context.Database.SqlQuery<Visn>("EXEC App.SOLMETEC_usp_GetVisn").ToList();
-            return visn.ToList();
+            return _context.Database.SqlQuery<Visn>("EXEC App.SOLMETEC_usp_GetVisn").ToList();
         }
 
         public List<Facility> GetFacilityByVisnId()
         {
-            List<Facility> visnToStations = _context.Database.SqlQuery<Facility>("EXEC App.SOLMETEC_usp_GetFacilityByVisnId").ToList();
-            return visnToStations.ToList();
+            return _context.Database.SqlQuery<Facility>("EXEC App.SOLMETEC_usp_GetFacilityByVisnId").ToList();
         }
     }
 }
