@@ -32,7 +32,7 @@ namespace SOLMETEC.Models
         public IList<Note> Notes { get; set; }
         public Note OpioidNote { get; set; }
         public bool OpioidExist { get; set; }
-        public string OpiodNoteText { get; set; }
+        public string OpioidNoteText { get; set; }
         public IList<Authorization> Authorizations { get; set; }
         public IList<RadiologyReport> RadiologyReports { get; set; }
         public IList<Allergy> Allergies { get; set; }

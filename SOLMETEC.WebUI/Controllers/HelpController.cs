@@ -159,11 +159,11 @@ namespace SOLMETEC.WebUI.Controllers
             // dictionary gets a null ViaB flag.
             if (user != null && user.Facilities != null && user.Facilities.ContainsKey(user.CurrentDefaultFacility))
             {
-                ViewBag.not = user.Facilities[user.CurrentDefaultFacility].ViaB;
+                ViewBag.viaB = user.Facilities[user.CurrentDefaultFacility].ViaB;
             }
             else
             {
-                ViewBag.not = null;
+                ViewBag.viaB = null;
             }
             
             return View();

@@ -77,7 +77,7 @@ namespace SOLMETEC.WebUI.Controllers
 
 
             // Save the Patient to the Session so Patient Controller can retrieve it later
-            if ( ! ( HttpContextManager.Current.Session == null ) )
+            if ( HttpContextManager.Current.Session != null )
                 HttpContextManager.Current.Session[patient.PatientSid.ToString()] = patient;
 
 
@@ -123,7 +123,7 @@ namespace SOLMETEC.WebUI.Controllers
             {
                 ModelState.AddModelError( "PatientSSN", "SSN must be only numbers, spaces, and dashes" );
             }
-            else if ( ! ( viewModel.PatientSSN.Length == 9 ) )
+            else if ( viewModel.PatientSSN.Length != 9 )
             {
                 ModelState.AddModelError( "PatientSSN", "SSN must have exactly 9 digits" );
             }

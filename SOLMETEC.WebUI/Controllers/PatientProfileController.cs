@@ -263,15 +263,15 @@ namespace SOLMETEC.WebUI.Controllers
             // Drop the additional objects that were flagged as removed
             if ( patientProfileViewModel.DisclosureInfo.AdditionalObjects != null && ( patientProfileViewModel.DisclosureInfo.AdditionalObjects.Any( item => item.Removed ) ) )
             {
-                IList<AdditionalObject> additionalObjectsWithoutLastEmptyOne = new List<AdditionalObject>();
+                IList<AdditionalObject> keptAdditionalObjects = new List<AdditionalObject>();
                 foreach ( var obj in patientProfileViewModel.DisclosureInfo.AdditionalObjects )
                 {
                     if ( ! obj.Removed )
                     {
-                        additionalObjectsWithoutLastEmptyOne.Add( obj );
+                        keptAdditionalObjects.Add( obj );
                     }
                 }
-                patientProfileViewModel.DisclosureInfo.AdditionalObjects = additionalObjectsWithoutLastEmptyOne;
+                patientProfileViewModel.DisclosureInfo.AdditionalObjects = keptAdditionalObjects;
             }
 
             var sessionKey = patientProfileViewModel.cacheInSession();

@@ -17,7 +17,7 @@ namespace SOLMETEC.WebUI.Infrastructure
         private readonly IUserSessionManager _userSessionManager;
 
         /// <summary>
-        /// Contructor
+        /// Constructor
         /// </summary>
         /// <param name="patientRepository"></param>
         /// <param name="viaRepository"></param>
@@ -77,7 +77,7 @@ namespace SOLMETEC.WebUI.Infrastructure
 
                 patientProfile.OpioidNote.NoteTitle = pn.NoteTitle;
                 patientProfile.OpioidExist = true;
-                patientProfile.OpiodNoteText = pn.NoteText;
+                patientProfile.OpioidNoteText = pn.NoteText;
                 patientProfile.OpioidNote.NoteAuthor = pn.NoteAuthor;
                 patientProfile.OpioidNote.NoteTimestamp = pn.NoteTimestamp;
                 patientProfile.OpioidNote.NoteID = pn.NoteID;
@@ -145,7 +145,7 @@ namespace SOLMETEC.WebUI.Infrastructure
             var authorizations = (from n in notes
                                   where (n.NoteTitle != null && Authorization.IdentifyingNoteStrings.Any(s => n.NoteTitle.Contains(s))) || 
                                   (n.NoteText != null && Authorization.IdentifyingNoteStrings.Any(s => n.NoteText.Contains(s)))
-                                  select new Authorization { AuthorizationId = (n.NoteID), AuthorizationTitle = (n.NoteTitle), AuthorizationText = (n.NoteText) }).ToList();
+                                  select new Authorization { AuthorizationId = n.NoteID, AuthorizationTitle = n.NoteTitle, AuthorizationText = n.NoteText }).ToList();
 
             var radiologyReports = _viaRepository.GetRadiologyReports(startTime, stopTime, 10, myQueryBean);
 
@@ -163,8 +163,7 @@ namespace SOLMETEC.WebUI.Infrastructure
         public Patient GetPatient(string patientSsn, short sta3n)
         {
             if (patientSsn == null) throw new NullReferenceException("patientSsn");
-            var patient = _patientRepository.GetPatient(patientSsn, sta3n);
-            return patient;
+            return _patientRepository.GetPatient(patientSsn, sta3n);
         }
 
         /// <summary>

@@ -35,11 +35,10 @@ namespace SOLMETEC.WebUI.Infrastructure
                 var rsr = new RoiSearchResult { Patient = pat, Disclosures = disclosures };
                 foreach (var d in rsr.Disclosures)
                 {
-                    // A disclosure with no natures gets the full list of natures. The cast assumes
-                    // GetAllNatures returns a type that implements ICollection<Nature>.
+                    // A disclosure with no natures gets the full list of natures.
                     if (d.Natures == null || !d.Natures.Any())
                     {
-                        d.Natures = (ICollection<Nature>)_aodRepository.GetAllNatures();
+                        d.Natures = _aodRepository.GetAllNatures();
                     }
                 }
                 results.Add(rsr);
@@ -67,8 +66,7 @@ namespace SOLMETEC.WebUI.Infrastructure
         /// <returns></returns>
         public IEnumerable<ROIAdminSearch> GetRoiAdminSearchResults(short sta3n, short visn, DateTime? startDate, DateTime? endDate, string userId)
         {
-            var roiAdminSearchResults = _aodRepository.GetRoiAdminSearchResults(sta3n, visn, startDate, endDate, userId);
-            return roiAdminSearchResults;
+            return _aodRepository.GetRoiAdminSearchResults(sta3n, visn, startDate, endDate, userId);
         }
 
         /// <summary>

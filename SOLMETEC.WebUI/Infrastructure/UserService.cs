@@ -17,7 +17,7 @@ namespace SOLMETEC.WebUI.Infrastructure
 
 
         /// <summary>
-        ///     Contructor
+        ///     Constructor
         /// </summary>
         public UserService(IUserRepository userRepo, IUserSessionManager userSessionManager, IViaRepository viaRepository, ICurrentUser currentUser)
         {
@@ -93,8 +93,7 @@ namespace SOLMETEC.WebUI.Infrastructure
         /// <returns></returns>
         public StationInfo GetStationInfo(short station)
         {
-            var info = _userRepo.GetStationInfo(station);
-            return info;
+            return _userRepo.GetStationInfo(station);
         }
 
         /// <summary>
@@ -114,8 +113,7 @@ namespace SOLMETEC.WebUI.Infrastructure
         /// <returns></returns>
         public IEnumerable<Division>  GetDivisions(int station)
         {
-            IEnumerable<Division> divisions = _userRepo.GetDivisions(station);
-            return divisions;
+            return _userRepo.GetDivisions(station);
         }
 
         /// <summary>
@@ -125,8 +123,7 @@ namespace SOLMETEC.WebUI.Infrastructure
         /// <returns></returns>
         public Division GetDivision(string sta6a)
         {
-            Division division = _userRepo.GetDivision(sta6a);
-            return division;
+            return _userRepo.GetDivision(sta6a);
         }
                 
         /// <summary>
@@ -135,8 +132,7 @@ namespace SOLMETEC.WebUI.Infrastructure
         /// <returns></returns>
         public IList<Visn> GetVisn()
         {
-            List<Visn> visnList = _userRepo.GetVisn();
-            return visnList;
+            return _userRepo.GetVisn();
         }
 
         /// <summary>
@@ -145,8 +141,7 @@ namespace SOLMETEC.WebUI.Infrastructure
         /// <returns></returns>
         public IList<Facility> GetFacilityByVisnId()
         {
-            List<Facility> facilityList = _userRepo.GetFacilityByVisnId();
-            return facilityList;
+            return _userRepo.GetFacilityByVisnId();
         }
     }
 }
