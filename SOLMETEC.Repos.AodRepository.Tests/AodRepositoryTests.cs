@@ -7,7 +7,7 @@ using SOLMETEC.Models;
 namespace SOLMETEC.Repos.AodRepository.Tests
 {
     /// <summary>
-    /// Every job of the AOD repository through the SQL Server stand-in and the test rows.
+    /// Every operation of the AOD repository through the SQL Server stand-in and the test rows.
     /// </summary>
     [TestFixture]
     public class AodRepositoryTests

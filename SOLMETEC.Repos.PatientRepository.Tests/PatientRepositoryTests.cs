@@ -6,7 +6,7 @@ using SOLMETEC.Models;
 namespace SOLMETEC.Repos.PatientRepository.Tests
 {
     /// <summary>
-    /// Every job of the patient repository through the SQL Server stand-in and the test rows.
+    /// Every operation of the patient repository through the SQL Server stand-in and the test rows.
     /// </summary>
     [TestFixture]
     public class PatientRepositoryTests

@@ -6,10 +6,10 @@ using SOLMETEC.Models;
 namespace SOLMETEC.Repos.UserRepository.Tests
 {
     /// <summary>
-    /// The repository's other jobs, each through the SQL Server stand-in and the test rows.
+    /// The repository's other operations, each through the SQL Server stand-in and the test rows.
     /// </summary>
     [TestFixture]
-    public class UserRepositoryJobTests
+    public class UserRepositoryTests
     {
         [Test]
         public void UpdateUserFacility_AddsMissingRowThenUpdatesIt()
