@@ -15,7 +15,7 @@ namespace SOLMETEC.Models
         /// <summary>
         /// Async counterpart of LaunchCprs with the same arguments.
         /// </summary>
-        Task<CprsPerson> LaunchCprssAsync(string pwd, string sitecode, string duzUserIen, string dfnPatientIen);
+        Task<CprsPerson> LaunchCprsAsync(string pwd, string sitecode, string duzUserIen, string dfnPatientIen);
         /// <summary>
         /// numResults caps how many notes come back in the date range.
         /// </summary>
